@@ -21,9 +21,9 @@ public static class Example {
 		{
 			int level = Application.loadedLevel;
 			line = line.Trim();
-			if (line == "hit" && GameObject.Find("Enemy") != null)
+			if (line == "hit")
 			{
-				GameObject.Find("Enemy").SendMessage("OnTriggerEnter", new Collider());
+				GameObject.Find("Enemy")?.SendMessage("OnTriggerEnter", new Collider());
 			}
 			else if (line == "die" && level > 0)
 			{
@@ -96,7 +96,7 @@ public static class Example {
 	static void Print()
 	{
 		string[] panels = { "MAinMenuPanel", "LevelSelectionPanel", "LoadingPanel", "GameOverPanel" };
-		Console.WriteLine("panels shown: " + string.Join(", ", panels.Where(p => GameObject.Find(p) != null && GameObject.Find(p).GetComponent<UIPanel>().alpha == 1)));
+		Console.WriteLine("panels shown: " + string.Join(", ", panels.Where(p => GameObject.Find(p)?.GetComponent<UIPanel>().alpha == 1)));
 		if (GameObject.Scene.Contains(menu.gameObject))
 		{
 			Console.WriteLine("level buttons open: " + menu.NightLevels.Count(b => b.isEnabled) + ", locks shown: " + menu.NLock.Count(l => l.enabled));
