@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of ../shared/JOBS.md, through the scripts as the example builds and calls them,
+/// One test a job, through the scripts as the example builds and calls them,
 /// with the branches that the jobs rest on. The scripts share static state, so the tests stay in
 /// this one class, which xunit runs one test at a time, each from an empty scene.
 /// </summary>
